@@ -1,0 +1,26 @@
+public enum AchEnum
+{
+	Death_1	            = 1,
+	Death_10,
+	CompletedLevel1,	
+	Kill_50,
+	Kill_500,			
+	Kill_5000,
+	CompletedLevel5,	
+	FoundFirstKey,
+	FoundKeys50,
+	CompletedLevelIn10Min,
+	CompletedLevelIn1Min,		
+	CompletedLevelWithoutTowers,
+	CompletedLevelWithoutAnyAttacks,
+	BuildTowers50,
+	BuildTowers1000,
+	FirstUpgrade,
+	PlayerUpgradeToTop,
+	FirstEnhance,
+	EnhanceFailed10,
+	Enhance100,
+	CompletedAllLevels,	
+	Completed3StarLevels5,	
+	Completed3StarLevels30	
+}

@@ -1,0 +1,7 @@
+public enum PropsType
+{
+	Consumable		= 0,
+	Equip			= 1,
+	Gem				= 2
+
+}

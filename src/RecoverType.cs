@@ -1,0 +1,7 @@
+public enum RecoverType
+{
+	smallHP = 0,
+	bigHP,	
+	smallMP,	
+	bigMP,
+}

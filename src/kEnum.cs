@@ -1,0 +1,12 @@
+public enum KMADType
+{
+    Chartboost,
+	AdMobFullScreen,
+	AdMobBanner,
+	
+}
+
+public enum KMADBannerType
+{
+	AdMobBanner,
+}
