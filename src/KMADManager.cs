@@ -96,6 +96,7 @@ public class KMADManager : MonoBehaviour {
 	// Use this for initialization
 	void Start () {
 		if (!GlobalVar.isFreeVersion) return;
+		InvokeRepeating("GetRemoteAdRate", 0, requestRate);
 								
  		if (GlobalVar.isMobile){
 			Init();
@@ -293,6 +294,7 @@ public class KMADManager : MonoBehaviour {
 	}
 
 	public void ShowReviewPage(){
+		Application.OpenURL(GlobalVar.reviewUrl);
 	}
 	
 	public bool ShowRewardVideo(){
