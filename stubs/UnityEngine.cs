@@ -158,9 +158,7 @@ namespace UnityEngine
 			due.AddRange(pending.Where(p => p.routine == null && p.at <= Time.time));
 			foreach (Pending p in due.Where(pending.Contains))
 			{
-				if (!p.owner || p.routine != null) pending.Remove(p);
-				if (!p.owner) continue;
-				if (p.routine != null) Step(p.owner, p.routine);
+				if (p.routine != null) { pending.Remove(p); Step(p.owner, p.routine); }
 				else { p.at += p.rate; Send(p.owner, p.method); }
 			}
 			keys = new KeyCode[0];
@@ -180,7 +178,6 @@ namespace UnityEngine
 		public static void Reset()
 		{
 			objects.ToList().ForEach(Remove);
-			pending.Clear();
 			PlayerPrefs.ints.Clear();
 			Time.time = 0;
 			hasQuit = false;
@@ -188,10 +185,12 @@ namespace UnityEngine
 			Prime31.AdMob.interstitialReady = false;
 		}
 
+		// A destroyed object's coroutines and invokes stop with it.
 		internal static void Remove(Object obj)
 		{
 			obj.destroyed = true;
 			objects.Remove(obj);
+			pending.RemoveAll(p => ReferenceEquals(p.owner, obj));
 		}
 
 		internal static void Step(MonoBehaviour owner, IEnumerator routine)
