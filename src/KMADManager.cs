@@ -63,7 +63,7 @@ public class KMADManager : MonoBehaviour {
 		}
 	}	
 	
-	public bool isPad = Screen.width >=1024 || Screen.height >= 1024;
+	public bool isPad;
 	public List<KMADBannerType> showedADBanners = new List<KMADBannerType>();
 	
 	private float lastShowVideoTime = 0f;
@@ -95,6 +95,7 @@ public class KMADManager : MonoBehaviour {
 
 	// Use this for initialization
 	void Start () {
+		isPad = Screen.width >=1024 || Screen.height >= 1024;
 		if (!GlobalVar.isFreeVersion) return;
 		InvokeRepeating("GetRemoteAdRate", 0, requestRate);
 								

@@ -44,7 +44,9 @@ namespace UnityEngine
 
 		public T AddComponent<T>() where T : Component
 		{
-			T component = (T)Activator.CreateInstance(typeof(T), true);
+			Engine.constructing = true;
+			T component;
+			try { component = (T)Activator.CreateInstance(typeof(T), true); } finally { Engine.constructing = false; }
 			component.gameObject = this;
 			components.Add(component);
 			Engine.objects.Add(component);
@@ -89,8 +91,10 @@ namespace UnityEngine
 
 	public static class Screen
 	{
-		public static int width => 640;
-		public static int height => 1136;
+		// As in Unity, a component's constructor and field initializers may not read the screen.
+		static int Read(int value) => Engine.constructing ? throw new InvalidOperationException("The screen is read in a MonoBehaviour constructor; read it in Awake or Start.") : value;
+		public static int width => Read(640);
+		public static int height => Read(1136);
 	}
 
 	public static class Time
@@ -143,6 +147,7 @@ namespace UnityEngine
 		internal static readonly List<Pending> pending = new List<Pending>();
 		internal static KeyCode[] keys = new KeyCode[0];
 		internal static string clicked;
+		internal static bool constructing;
 		public static bool hasQuit { get; internal set; }
 
 		// Advances the time; sends Start once before a behaviour's first Update, then Update;

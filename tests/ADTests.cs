@@ -10,6 +10,7 @@ public class ADTests : GameTest
 	{
 		KMADManager manager = StartManager();
 
+		Assert.True(manager.isPad);	// the screen is 1136 px high
 		Assert.True(Chartboost.hasCachedRewardedVideo("None"));
 		Assert.True(Chartboost.hasCachedMoreApps("None"));
 		manager.ShowMoreApps();
