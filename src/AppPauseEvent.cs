@@ -10,7 +10,7 @@ public class AppPauseEvent : MonoBehaviour {
 		//  (2) Save: Pause -> Awake
 		enter++;
 		if (enter == 1){			
-			GM.LoadPlayerDate();			
+			GM.LoadPlayerData();			
 			if (GameCtrl.self != null){
 				GM.LoadBattleData();		
 			}

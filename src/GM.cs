@@ -10,7 +10,7 @@ public class GM {
 		PlayerPrefs.SetInt("skillPoints", skillPoints);
 	}
 
-	public static void LoadPlayerDate(){
+	public static void LoadPlayerData(){
 		gold = PlayerPrefs.GetInt("gold");
 		skillPoints = PlayerPrefs.GetInt("skillPoints");
 	}
